@@ -19,3 +19,22 @@ public enum GameType
   ChaosWide,
   ChaosSmall
 }
+
+/// <summary>
+/// Scene script that holds the scene's GameType; current is the loaded one.
+/// </summary>
+class SceneManager : MonoBehaviour
+{
+  public static SceneManager current;
+  public GameType gameType;
+
+  void Awake()
+  {
+    current = this;
+  }
+
+  public bool isWide()
+  {
+    return gameType == GameType.ClassicWide || gameType == GameType.ChaosWide;
+  }
+}

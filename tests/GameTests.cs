@@ -1,0 +1,87 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Each test builds a level as the player does and types clicks into it; the console is the screen.
+public class GameTests
+{
+    const string PauseButton = "50 50", HelpButton = "150 50", LeftButton = "250 560", RightButton = "500 560", GuideButton = "384 880";
+
+    public GameTests()
+    {
+        SettingsManager.InstructionsShown = SettingsManager.InstructionsShownSwipe = true;
+    }
+
+    // What the first frame draws.
+    static string draw()
+    {
+        return screen(Player.frame);
+    }
+
+    // What the click's frame and the frame after it write.
+    static string click(string point)
+    {
+        return screen(() => Player.click(point));
+    }
+
+    static string screen(Action frames)
+    {
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        frames();
+        return output.ToString();
+    }
+
+    static void startRound(GameType gameType, int score)
+    {
+        Player.load("Game", gameType.ToString());
+        GameManager.current.totalScore = score;
+    }
+
+    [Fact]
+    public void overlayShowsScorePausesAndBringsTheGuideBack()
+    {
+        startRound(GameType.ClassicWide, 7);
+        Assert.Contains("Label '7'", draw());
+        Assert.Contains("Box 'Pauze'", click(PauseButton));
+        Assert.Contains("Label '7'", click(RightButton));
+        Assert.Contains("DrawTexture 'ImageFichePress'", click(HelpButton));
+    }
+
+    [Fact]
+    public void pauseMenuStopsToTheMainMenu()
+    {
+        startRound(GameType.ClassicWide, 7);
+        draw();
+        click(PauseButton);
+        Assert.Contains("Level MainMenu", click(LeftButton));
+        Assert.True(MainMenu.showInterstitial);
+        Assert.Null(GameManager.current);
+    }
+
+    [Fact]
+    public void gameOverShowsScoreAndStartsAgainOrStops()
+    {
+        startRound(GameType.ClassicWide, 7);
+        GameManager.current.changeState(GameState.GameOver);
+        Assert.Contains("Jouw score: 7", draw());
+        Assert.Contains("Label '0'", click(RightButton));
+        GameManager.current.changeState(GameState.GameOver);
+        Assert.Contains("Level MainMenu", click(LeftButton));
+    }
+
+    [Fact]
+    public void wideGameGuideShowsEveryPageThenCloses()
+    {
+        SettingsManager.InstructionsShown = SettingsManager.InstructionsShownSwipe = false;
+        startRound(GameType.ChaosWide, 0);
+        Assert.Contains("DrawTexture 'ImageFichePress'", draw());
+        Assert.Contains("DrawTexture 'ImageSwipe'", click(GuideButton));
+        Assert.Contains("DrawTexture 'ImageOkPress'", click(GuideButton));
+        Assert.Contains("Label '0'", click(GuideButton));
+        Assert.True(SettingsManager.InstructionsShown && SettingsManager.InstructionsShownSwipe);
+    }
+}
