@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Three-page how-to-play guide; it only draws while either instruction flag in SettingsManager is
-/// still false.
+/// Three-page how-to-play guide; it only draws until it is closed, and in a wide scene also until
+/// the swipe page has been shown.
 /// </summary>
 class DialogGameInstructions : ScreenBase
 {
@@ -35,9 +35,9 @@ class DialogGameInstructions : ScreenBase
 
     protected override bool onDraw()
     {
-        // Returning false here tells the caller nothing was drawn; the guide stays up until both
-        // flags are true.
-        if (!(SettingsManager.InstructionsShown)  || !(SettingsManager.InstructionsShownSwipe)) 
+        // Returning false here tells the caller nothing was drawn; the guide stays up until it is
+        // closed, and in a wide scene until the swipe flag is true too.
+        if (!(SettingsManager.InstructionsShown)  || (SceneManager.current.isWide() && !(SettingsManager.InstructionsShownSwipe))) 
         {
             float width = 600f; 
             float height = 900f; 
@@ -78,8 +78,8 @@ class DialogGameInstructions : ScreenBase
                 if (GUI.Button(new Rect(234f, screenHeight / 2f + 340, 300, 70), Strings.getStaticText("NEXT"), Button))
                 {
                     instructionState = InstructionState.Page3; 
-                    // Only Page2 sets the swipe flag, so in non-wide scenes InstructionsShownSwipe
-                    // stays false and the guide keeps drawing after Close.
+                    // Only Page2 sets the swipe flag, so the first wide scene shows the guide again
+                    // after one closed in a non-wide scene.
                     SettingsManager.InstructionsShownSwipe = true ; 
                 }
 

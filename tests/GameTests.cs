@@ -84,4 +84,17 @@ public class GameTests
         Assert.Contains("Label '0'", click(GuideButton));
         Assert.True(SettingsManager.InstructionsShown && SettingsManager.InstructionsShownSwipe);
     }
+
+    [Fact]
+    public void smallGameGuideClosesAndTheFirstWideGameShowsTheSwipePage()
+    {
+        SettingsManager.InstructionsShown = SettingsManager.InstructionsShownSwipe = false;
+        startRound(GameType.ClassicSmall, 0);
+        draw();
+        Assert.Contains("DrawTexture 'ImageOkPress'", click(GuideButton));
+        Assert.Contains("Label '0'", click(GuideButton));
+        startRound(GameType.ClassicWide, 0);
+        Assert.Contains("DrawTexture 'ImageFichePress'", draw());
+        Assert.Contains("DrawTexture 'ImageSwipe'", click(GuideButton));
+    }
 }
