@@ -40,6 +40,14 @@ class Player
                 }
             };
         }
+        else if (level == "Purchase")
+        {
+            if (argument != null)
+            {
+                GoogleIAB.catalogue[GameManager.SKU_NO_ADS_AND_WIDESCREEN_GAMES] = float.Parse(argument, CultureInfo.InvariantCulture);
+            }
+            scene = new MonoBehaviour[] { new PurchaseMenu { skin = skin } };
+        }
         else
         {
             scene = new MonoBehaviour[] { new MainMenu() };

@@ -17,8 +17,8 @@ class DialogPurchase : ScreenBase
         DrawCenteredBox(width, 400f, Strings.getStaticText("PURCHASE_TITLE"));
 
 		GoogleIAB iab = GoogleIAB.Instance(); 
-		// Instance() can return null, in which case only an error label is shown and there is no
-		// button to leave.
+		// Instance() can return null, in which case an error label stands in for the offer; the
+		// button to leave shows either way.
 		if(iab != null)
 		{
 		    Debug.Log("Load item price");
@@ -34,11 +34,6 @@ class DialogPurchase : ScreenBase
 
             GUI.Label(new Rect(115, screenHeight / 2f - 100, 538f, 200), text);
 
-            if (GUI.Button(new Rect(115, screenHeight / 2f + 85f, 200, 70), Strings.getStaticText("CANCEL")))
-            {
-                Application.LoadLevel("MainMenu");
-            }
-
             if (GUI.Button(new Rect(screenWidth - 115 - 200, screenHeight / 2f + 85f, 200, 70), Strings.getStaticText("PURCHASE_BUTTON")))
             {
                 // The main menu loads right after the purchase call, without waiting for the store
@@ -51,6 +46,11 @@ class DialogPurchase : ScreenBase
         {
             string text = "Problem loading Google IAB"; 
             GUI.Label(new Rect(115, screenHeight / 2f - 100, 538f, 200), text);
+        }
+
+        if (GUI.Button(new Rect(115, screenHeight / 2f + 85f, 200, 70), Strings.getStaticText("CANCEL")))
+        {
+            Application.LoadLevel("MainMenu");
         }
 
         return true;

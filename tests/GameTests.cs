@@ -8,11 +8,12 @@ using Xunit;
 // Each test builds a level as the player does and types clicks into it; the console is the screen.
 public class GameTests
 {
-    const string PauseButton = "50 50", HelpButton = "150 50", LeftButton = "250 560", RightButton = "500 560", GuideButton = "384 880";
+    const string PauseButton = "50 50", HelpButton = "150 50", LeftButton = "250 560", RightButton = "500 560", GuideButton = "384 880", CancelButton = "200 620", BuyButton = "550 620";
 
     public GameTests()
     {
         SettingsManager.InstructionsShown = SettingsManager.InstructionsShownSwipe = true;
+        GoogleIAB.catalogue.Clear();
     }
 
     // What the first frame draws.
@@ -96,5 +97,23 @@ public class GameTests
         startRound(GameType.ClassicWide, 0);
         Assert.Contains("DrawTexture 'ImageFichePress'", draw());
         Assert.Contains("DrawTexture 'ImageSwipe'", click(GuideButton));
+    }
+
+    [Fact]
+    public void purchaseOfferShowsThePriceAndAsksTheStore()
+    {
+        Player.load("Purchase", "1.99");
+        Assert.Contains("Speel zonder reclame en met de brede spellen voor € 1.99.", draw());
+        string screen = click(BuyButton);
+        Assert.Contains("Purchase " + GameManager.SKU_NO_ADS_AND_WIDESCREEN_GAMES, screen);
+        Assert.Contains("Level MainMenu", screen);
+    }
+
+    [Fact]
+    public void purchaseWithoutTheStoreShowsTheErrorAndStillLeaves()
+    {
+        Player.load("Purchase", null);
+        Assert.Contains("Problem loading Google IAB", draw());
+        Assert.Contains("Level MainMenu", click(CancelButton));
     }
 }
