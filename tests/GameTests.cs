@@ -58,8 +58,9 @@ public class GameTests
         startRound(GameType.ClassicWide, 7);
         draw();
         click(PauseButton);
-        Assert.Contains("Level MainMenu", click(LeftButton));
-        Assert.True(MainMenu.showInterstitial);
+        string screen = click(LeftButton);
+        Assert.Contains("Level MainMenu", screen);
+        Assert.Equal(2, screen.Split("Interstitial shown").Length);
         Assert.Null(GameManager.current);
     }
 
@@ -71,7 +72,9 @@ public class GameTests
         Assert.Contains("Jouw score: 7", draw());
         Assert.Contains("Label '0'", click(RightButton));
         GameManager.current.changeState(GameState.GameOver);
-        Assert.Contains("Level MainMenu", click(LeftButton));
+        string screen = click(LeftButton);
+        Assert.Contains("Level MainMenu", screen);
+        Assert.DoesNotContain("Interstitial shown", screen);
     }
 
     [Fact]
