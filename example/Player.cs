@@ -8,7 +8,7 @@ using UnityEngine;
 
 class Player
 {
-    public static MonoBehaviour[] scene;
+    static MonoBehaviour[] scene;
 
     static void Main(string[] args)
     {
