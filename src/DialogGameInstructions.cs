@@ -16,7 +16,7 @@ class DialogGameInstructions : ScreenBase
     Texture ImageFichePress; 
     Texture ImageSwipe; 
     Texture ImageOkPress; 
-    GUIStyle Button;
+    GUIStyle buttonStyle;
 
     /// <summary>
     /// Starts on Page1 and is reset to Page1 when the guide is closed, so reopening from the help
@@ -24,13 +24,13 @@ class DialogGameInstructions : ScreenBase
     /// </summary>
     InstructionState instructionState = InstructionState.Page1; 
 
-    public DialogGameInstructions (float screenWidth, float screenHeight, GUISkin skin, Texture ImageFichePress, Texture ImageSwipe, Texture ImageOkPress, GUIStyle Button)
+    public DialogGameInstructions (float screenWidth, float screenHeight, GUISkin skin, Texture ImageFichePress, Texture ImageSwipe, Texture ImageOkPress, GUIStyle buttonStyle)
         : base(screenWidth, screenHeight, skin)
     {
 		this.ImageFichePress = ImageFichePress; 
 		this.ImageSwipe = ImageSwipe; 
 		this.ImageOkPress = ImageOkPress; 
-        this.Button = Button; 
+        this.buttonStyle = buttonStyle; 
     }
 
     protected override bool onDraw()
@@ -54,7 +54,7 @@ class DialogGameInstructions : ScreenBase
 
                 // The button and image rects use fixed pixel offsets, so the layout assumes a
                 // screen close to the 600x900 box size.
-                if (GUI.Button(new Rect(234f, screenHeight / 2f + 340, 300, 70), Strings.getStaticText("NEXT"), Button))
+                if (GUI.Button(new Rect(234f, screenHeight / 2f + 340, 300, 70), Strings.getStaticText("NEXT"), buttonStyle))
                 {
                     // Change state to the next instruction page. 
                     if (SceneManager.current.isWide())
@@ -75,7 +75,7 @@ class DialogGameInstructions : ScreenBase
                 ImageToDraw = ImageSwipe; 
                 text = Strings.getStaticText("INSTRUCTION_SWIPE");
                 
-                if (GUI.Button(new Rect(234f, screenHeight / 2f + 340, 300, 70), Strings.getStaticText("NEXT"), Button))
+                if (GUI.Button(new Rect(234f, screenHeight / 2f + 340, 300, 70), Strings.getStaticText("NEXT"), buttonStyle))
                 {
                     instructionState = InstructionState.Page3; 
                     // Only Page2 sets the swipe flag, so the first wide scene shows the guide again
@@ -90,7 +90,7 @@ class DialogGameInstructions : ScreenBase
                 ImageToDraw = ImageOkPress; 
                 text = Strings.getStaticText("INSTRUCTION_OK_PRESS");
 
-                if (GUI.Button(new Rect(234f, screenHeight / 2f + 340, 300, 70), Strings.getStaticText("CLOSE"), Button))
+                if (GUI.Button(new Rect(234f, screenHeight / 2f + 340, 300, 70), Strings.getStaticText("CLOSE"), buttonStyle))
                 {
                     instructionState = InstructionState.Page1; 
                     // Closing marks the guide as shown; the help button in OverlayGame clears this
