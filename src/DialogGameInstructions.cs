@@ -37,7 +37,7 @@ class DialogGameInstructions : ScreenBase
     {
         // Returning false here tells the caller nothing was drawn; the guide stays up until it is
         // closed, and in a wide scene until the swipe flag is true too.
-        if (!(SettingsManager.InstructionsShown)  || (SceneManager.current.isWide() && !(SettingsManager.InstructionsShownSwipe))) 
+        if (!SettingsManager.InstructionsShown || (SceneManager.current.isWide() && !SettingsManager.InstructionsShownSwipe)) 
         {
             float width = 600f; 
             float height = 900f; 
@@ -102,7 +102,6 @@ class DialogGameInstructions : ScreenBase
             
             GUI.DrawTexture(new Rect(screenWidth/2 - 270, screenHeight/2 -450, 540, 700), ImageToDraw); 
 
-            Vector2 textSize = skin.label.CalcSize(new GUIContent(text));
             GUI.Label(new Rect(120, screenHeight / 2 + 175, 550, 150), text);
 
             return true; 

@@ -44,8 +44,7 @@ class DialogPurchase : ScreenBase
         }
         else 
         {
-            string text = "Problem loading Google IAB"; 
-            GUI.Label(new Rect(115, screenHeight / 2f - 100, 538f, 200), text);
+            GUI.Label(new Rect(115, screenHeight / 2f - 100, 538f, 200), "Problem loading Google IAB");
         }
 
         if (GUI.Button(new Rect(115, screenHeight / 2f + 85f, 200, 70), Strings.getStaticText("CANCEL")))
